@@ -29,7 +29,7 @@ namespace HCService
             else
                 str = "rtsp://" + DVRIP.Trim() + ":" + DVRPort + ":[HIK-DS8000HC]:" + DVRVideoIn.ToString() + ":0:" + DVRLoginUser.Trim() + ":" + DVRLoginPswd.Trim() + "/av_stream";            
             // Plays into area 0 of the chosen output.
-            MDWTVWALLC.MdwTvWallC_StartPlay(0, TVWallCardOut.Trim(), 0, str);
+            MDWTVWALLC.MdwTvWallC_StartPlay(htvwall, TVWallCardOut.Trim(), 0, str);
         }
 
         /// <summary>
