@@ -4,7 +4,7 @@ namespace HCService
     public class TVWallServer
     {
         /// <summary>
-        /// Shared by all callers and overwritten each time TVWallServerVideoTurn opens the wall.
+        /// Shared by all callers; opened by the first TVWallServerVideoTurn and kept until TVWallServerEnd.
         /// </summary>
         public static int htvwall;
 
@@ -20,7 +20,8 @@ namespace HCService
         /// <param name="DVRLoginPswd">视频设备登入设备密码</param>
         public static void TVWallServerVideoTurn(string TVWallCardOut, string ServerIP, string TVWallServerIP, uint TVWallServerPort, string DVRIP, int DVRPort, int DVRVideoIn, string DVRLoginUser, string DVRLoginPswd)
         {
-            MDWTVWALLC.MdwTvWallC_OpenTvWall(TVWallServerIP, TVWallServerPort, ref htvwall);
+            if (htvwall == 0)
+                MDWTVWALLC.MdwTvWallC_OpenTvWall(TVWallServerIP, TVWallServerPort, ref htvwall);
             string str = string.Empty;
             // A null or empty ServerIP gives the direct address. Otherwise the stream is relayed
             // through that server on port 554, with the device fields moved into the path.
@@ -46,6 +47,7 @@ namespace HCService
         public static void TVWallServerEnd()
         {
             MDWTVWALLC.MdwTvWallC_Finalize();
+            htvwall = 0;
         }
     
     }

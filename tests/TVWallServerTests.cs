@@ -40,6 +40,7 @@ namespace HCService
             TVWallServer.TVWallServerBegin();
             Turn("");
             int h = TVWallServer.htvwall;
+            Turn("");
             Assert.True(MDWTVWALLC.MdwTvWallC_Duplicate(h, "VGA1", 0, "VGA2", 1));
             Assert.Equal(Playing("VGA1", 0), Playing("VGA2", 1));
             Assert.True(MDWTVWALLC.MdwTvWallC_StopPlay(h, "VGA2", 1));
@@ -47,6 +48,7 @@ namespace HCService
             Assert.False(MDWTVWALLC.MdwTvWallC_StopPlay(h, "VGA2", 1));
             Assert.True(MDWTVWALLC.MdwTvWallC_CloseTvWall(h));
             Assert.False(MDWTVWALLC.MdwTvWallC_StartPlay(h, "VGA1", 0, "rtsp://x"));
+            TVWallServer.TVWallServerEnd();
         }
 
         [Fact]
