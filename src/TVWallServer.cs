@@ -22,15 +22,15 @@ namespace HCService
         {
             if (htvwall == 0)
                 MDWTVWALLC.MdwTvWallC_OpenTvWall(TVWallServerIP, TVWallServerPort, ref htvwall);
-            string str = string.Empty;
+            string url = string.Empty;
             // A null or empty ServerIP gives the direct address. Otherwise the stream is relayed
             // through that server on port 554, with the device fields moved into the path.
             if (ServerIP != null && ServerIP != string.Empty)
-                str = "rtsp://" + ServerIP + ":554/" + DVRIP.Trim() + ":" + DVRPort + ":[HIK-DS8000HC]:" + DVRVideoIn.ToString() + ":0:" + DVRLoginUser.Trim() + ":" + DVRLoginPswd.Trim() + "/av_stream";
+                url = "rtsp://" + ServerIP + ":554/" + DVRIP.Trim() + ":" + DVRPort + ":[HIK-DS8000HC]:" + DVRVideoIn.ToString() + ":0:" + DVRLoginUser.Trim() + ":" + DVRLoginPswd.Trim() + "/av_stream";
             else
-                str = "rtsp://" + DVRIP.Trim() + ":" + DVRPort + ":[HIK-DS8000HC]:" + DVRVideoIn.ToString() + ":0:" + DVRLoginUser.Trim() + ":" + DVRLoginPswd.Trim() + "/av_stream";            
+                url = "rtsp://" + DVRIP.Trim() + ":" + DVRPort + ":[HIK-DS8000HC]:" + DVRVideoIn.ToString() + ":0:" + DVRLoginUser.Trim() + ":" + DVRLoginPswd.Trim() + "/av_stream";            
             // Plays into area 0 of the chosen output.
-            MDWTVWALLC.MdwTvWallC_StartPlay(htvwall, TVWallCardOut.Trim(), 0, str);
+            MDWTVWALLC.MdwTvWallC_StartPlay(htvwall, TVWallCardOut.Trim(), 0, url);
         }
 
         /// <summary>
